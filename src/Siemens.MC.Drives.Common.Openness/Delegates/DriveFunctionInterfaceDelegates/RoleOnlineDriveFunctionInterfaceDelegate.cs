@@ -1,0 +1,90 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using Siemens.Automation.Basics.Browsing;
+using Siemens.Automation.CommonServices.ObjectModel;
+using Siemens.Automation.Openness.ObjectModel;
+using Siemens.MC.Drives.Common.Openness.Interfaces;
+using Siemens.MC.Drives.Common.Openness.Interfaces.DriveFunctionInterfaces;
+using Extension = Siemens.Automation.ObjectFrame.Design.DomainServices.Extension;
+
+namespace Siemens.MC.Drives.Common.Openness.Delegates.DriveFunctionInterfaceDelegates
+{
+    /// <summary>
+    /// Role delegate class for role class <see cref="RoleOnlineDriveFunctionInterface"/>.
+    /// </summary>
+    public class RoleOnlineDriveFunctionInterfaceDelegate : RoleDelegateBase
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="RoleOnlineDriveFunctionInterfaceDelegate"/> class.
+        /// </summary>
+        /// <param name="role">Role object.</param>
+        /// <param name="parent">Parent browsable object</param>
+        public RoleOnlineDriveFunctionInterfaceDelegate(RoleBase role, IBrowsable parent) : base(role, parent)
+        {
+        }
+        #endregion
+
+        #region Overrides of RoleDelegateBase
+
+        [SuppressMessage("Microsoft.Globalization", "CA1303:Do not pass literals as localized parameters", MessageId = "System.NotSupportedException", Justification = "Internal error, no need to localize this exception.")]
+        protected override bool GetRelatedObjectsInternal(BrowsableCollection browsableCollection, string relationName)
+        {
+            if (browsableCollection == null)
+            {
+                throw new System.NotSupportedException("browsableCollection is null");
+            }
+
+            if (relationName == "DriveObjectFunctions")
+            {
+                var driveObjectFunctions = (Role as IRoleOnlineDriveFunctionInterface)?.DriveObjectFunctions as RoleBase;
+
+                if (driveObjectFunctions == null)
+                {
+                    return true;
+                }
+
+                browsableCollection.Add(new DriveObjectFunctionsDelegates.RoleDriveObjectFunctionsDelegate(driveObjectFunctions, this));
+
+                return true;
+            }
+            if (relationName == "HardwareProjection")
+            {
+                var driveObjectFunctions = (Role as IRoleOnlineDriveFunctionInterface)?.HardwareProjection as RoleBase;
+
+                if (driveObjectFunctions == null)
+                {
+                    return true;
+                }
+
+                browsableCollection.Add(new HardwareProjectionDelegates.RoleHardwareProjectionDelegate(driveObjectFunctions, this));
+
+                return true;
+            }
+            if (relationName == "DriveDomainFunctions")
+            {
+                var driveObjectFunctions = (Role as IRoleOnlineDriveFunctionInterface)?.DriveDomainFunctions as RoleBase;
+
+                if (driveObjectFunctions == null)
+                {
+                    return true;
+                }
+
+                browsableCollection.Add(new DriveDomainFunctionsDelegates.RoleDriveDomainFunctionsDelegate(driveObjectFunctions, this));
+
+                return true;
+            }
+            return false;
+        }
+
+        public override bool IsDeleted
+        {
+            get
+            {
+                return Role.IsDeleted;
+            }
+        }
+        #endregion
+    }
+}
