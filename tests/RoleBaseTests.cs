@@ -19,7 +19,7 @@ namespace Siemens.MC.Drives.Common.Openness.Tests
         /// </summary>
         private class HwcnRole : DriveProduct.DriveRole
         {
-            public HwcnRole(ICoreObject coreObject) : base(coreObject, "Drive_1")
+            private HwcnRole(ICoreObject coreObject) : base(coreObject, "Drive_1")
             {
             }
 
@@ -55,7 +55,7 @@ namespace Siemens.MC.Drives.Common.Openness.Tests
             CoreObject coreObject = new CoreObject(m_Context);
             IAttributeProvider provider = new DriveObjectContainerAttributeProvider();
             coreObject.AddService(typeof(IAttributeProvider), provider);
-            HwcnRole role = new HwcnRole(coreObject);
+            DriveProduct.DriveRole role = new DriveProduct.DriveRole(coreObject, "Drive_1");
 
             Assert.Same(role, role.GetService(typeof(IRoleDriveObject)));
             Assert.Same(provider, role.GetService(typeof(IAttributeProvider)));
@@ -75,7 +75,7 @@ namespace Siemens.MC.Drives.Common.Openness.Tests
         public void RoleIsDeletedWhileItsCoreObjectIsDeleting()
         {
             CoreObject coreObject = new CoreObject(m_Context);
-            HwcnRole role = new HwcnRole(coreObject);
+            DriveProduct.DriveRole role = new DriveProduct.DriveRole(coreObject, "Drive_1");
 
             Assert.False(role.IsDeleted);
             coreObject.IsDeleting = true;
