@@ -74,10 +74,14 @@ namespace Siemens.Automation.Basics
             m_Keywords[dlcId] = keywords;
         }
 
+        /// <summary>
+        /// Gives the DLC of the id, loaded and attached on first use; every caller gets that one instance,
+        /// so this stand-in reads neither the flag nor the core objects.
+        /// </summary>
         public IDlc Load(string dlcId, bool createNew, IList coreObjects)
         {
             IDlc dlc;
-            if (!createNew && m_Loaded.TryGetValue(dlcId, out dlc))
+            if (m_Loaded.TryGetValue(dlcId, out dlc))
             {
                 return dlc;
             }
@@ -86,10 +90,7 @@ namespace Siemens.Automation.Basics
             dlc = (IDlc)Activator.CreateInstance(type, true);
             dlc.Attach(m_WorkingContext);
             dlc.PostAttach();
-            if (!createNew)
-            {
-                m_Loaded[dlcId] = dlc;
-            }
+            m_Loaded[dlcId] = dlc;
             return dlc;
         }
 
