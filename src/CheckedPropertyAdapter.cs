@@ -22,7 +22,7 @@ namespace Siemens.MC.Drives.Common.Openness.Download.PropertyAdapters
         {
             get
             {
-                return true;
+                return false;
             }
         }
     }

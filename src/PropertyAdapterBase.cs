@@ -63,7 +63,10 @@ namespace Siemens.MC.Drives.Common.Openness.Download.PropertyAdapters
         public object TypeEditor { get; }
 
 
-        bool IPropertyAdapter.ReadOnly { get; }
+        bool IPropertyAdapter.ReadOnly
+        {
+            get { return this.ReadOnly; }
+        }
         public bool Browsable { get; }
         public bool Enable { get; }
 

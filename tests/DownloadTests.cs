@@ -39,6 +39,8 @@ namespace Siemens.MC.Drives.Common.Openness.Tests
             IPropertyContainer message = (IPropertyContainer)Resolve(loadSetting);
 
             Assert.Equal("Copy RAM to ROM", message["Engineering.Message"].PropertyValue);
+            Assert.True(message["Engineering.Message"].ReadOnly);
+            Assert.False(message["Engineering.Checked"].ReadOnly);
             message["Engineering.Checked"].PropertyValue = true;
             Assert.Equal(LoadSettingCheckState.Checked, loadSetting.CheckState);
             Assert.Equal(true, message["Engineering.Checked"].PropertyValue);
