@@ -65,7 +65,10 @@ namespace Siemens.MC.Drives.Common.Openness.Download.PropertyAdapters
 
         bool IPropertyAdapter.ReadOnly
         {
-            get { return this.ReadOnly; }
+            get
+            {
+                return this.ReadOnly;
+            }
         }
         public bool Browsable { get; }
         public bool Enable { get; }
