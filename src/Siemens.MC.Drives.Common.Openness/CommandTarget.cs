@@ -100,32 +100,32 @@ namespace Siemens.MC.Drives.Common.Openness
 
             switch (command.CommandID)
             {
-                case "Openness.SetParameter":
-                case "Openness.InsertAdditionalTelegram":
-                case "Openness.InsertSupplementaryTelegram":
-                case "Openness.InsertSafetyTelegram":
-                case "Openness.InsertTorqueTelegram":
-                case "Openness.RemoveTelegram":
-                case "Openness.ChangeActivationState":
-                case "Openness.SetMotorType":
-                case "Openness.GetCurrentMotorConfiguration":
-                case "Openness.ProjectMotorConfiguration":
-                case "Openness.SetEncoder":
-                case "Openness.GetCurrentEncoderConfiguration":
-                case "Openness.ProjectEncoderConfiguration":
-                case "Openness.ChangeDriveObjectType":
+                case OpennessCommandIDs.CommandSetParameter:
+                case OpennessCommandIDs.CommandInsertAdditionalTelegram:
+                case OpennessCommandIDs.CommandInsertSupplementaryTelegram:
+                case OpennessCommandIDs.CommandInsertSafetyTelegram:
+                case OpennessCommandIDs.CommandInsertTorqueTelegram:
+                case OpennessCommandIDs.CommandRemoveTelegram:
+                case OpennessCommandIDs.CommandChangeActivationState:
+                case OpennessCommandIDs.CommandSetMotorType:
+                case OpennessCommandIDs.CommandGetCurrentMotorConfiguration:
+                case OpennessCommandIDs.CommandProjectMotorConfiguration:
+                case OpennessCommandIDs.CommandSetEncoder:
+                case OpennessCommandIDs.CommandGetCurrentEncoderConfiguration:
+                case OpennessCommandIDs.CommandProjectEncoderConfiguration:
+                case OpennessCommandIDs.CommandChangeDriveObjectType:
                     return TargetUndoBehavior.ApplyChanges;
-                case "Openness.CanInsertAdditionalTelegram":
-                case "Openness.CanInsertSupplementaryTelegram":
-                case "Openness.CanInsertSafetyTelegram":
-                case "Openness.CanInsertTorqueTelegram":
-                case "Openness.CanChangeTelegram":
-                case "Openness.CanChangeTelegramSize":
-                case "Openness.ChangeTelegramSize":
-                case "Openness.GetSize":
-                case "Common.SetProperty":
-                case "Openness.PerformRAMtoROMCopyAllDriveObject":
-                case "Openness.PerformFactoryReset":
+                case OpennessCommandIDs.CommandCanInsertAdditionalTelegram:
+                case OpennessCommandIDs.CommandCanInsertSupplementaryTelegram:
+                case OpennessCommandIDs.CommandCanInsertSafetyTelegram:
+                case OpennessCommandIDs.CommandCanInsertTorqueTelegram:
+                case OpennessCommandIDs.CommandCanChangeTelegram:
+                case OpennessCommandIDs.CommandCanChangeTelegramSize:
+                case OpennessCommandIDs.CommandChangeTelegramSize:
+                case OpennessCommandIDs.CommandGetSize:
+                case OpennessCommandIDs.CommandSetproperty:
+                case OpennessCommandIDs.CommandPerformRAMtoROMCopyAllDriveObject:
+                case OpennessCommandIDs.CommandFactoryReset:
                     return TargetUndoBehavior.NoEffect;
                 default:
                     throw new NotSupportedException(string.Format("Unsupported command: {0}", command.CommandID));
@@ -148,31 +148,31 @@ namespace Siemens.MC.Drives.Common.Openness
 
             switch (command.CommandID)
             {
-                case "Openness.SetParameter":
-                case "Openness.InsertAdditionalTelegram":
-                case "Openness.InsertSupplementaryTelegram":
-                case "Openness.InsertSafetyTelegram":
-                case "Openness.InsertTorqueTelegram":
-                case "Openness.RemoveTelegram":
-                case "Openness.CanInsertAdditionalTelegram":
-                case "Openness.CanInsertSupplementaryTelegram":
-                case "Openness.CanInsertSafetyTelegram":
-                case "Openness.CanInsertTorqueTelegram":
-                case "Openness.CanChangeTelegram":
-                case "Openness.CanChangeTelegramSize":
-                case "Openness.ChangeTelegramSize":
-                case "Openness.GetSize":
-                case "Openness.ChangeActivationState":
-                case "Common.SetProperty":
-                case "Openness.SetMotorType":
-                case "Openness.GetCurrentMotorConfiguration":
-                case "Openness.ProjectMotorConfiguration":
-                case "Openness.SetEncoder":
-                case "Openness.GetCurrentEncoderConfiguration":
-                case "Openness.ProjectEncoderConfiguration":
-                case "Openness.ChangeDriveObjectType":
-                case "Openness.PerformRAMtoROMCopyAllDriveObject":
-                case "Openness.PerformFactoryReset":
+                case OpennessCommandIDs.CommandSetParameter:
+                case OpennessCommandIDs.CommandInsertAdditionalTelegram:
+                case OpennessCommandIDs.CommandInsertSupplementaryTelegram:
+                case OpennessCommandIDs.CommandInsertSafetyTelegram:
+                case OpennessCommandIDs.CommandInsertTorqueTelegram:
+                case OpennessCommandIDs.CommandRemoveTelegram:
+                case OpennessCommandIDs.CommandCanInsertAdditionalTelegram:
+                case OpennessCommandIDs.CommandCanInsertSupplementaryTelegram:
+                case OpennessCommandIDs.CommandCanInsertSafetyTelegram:
+                case OpennessCommandIDs.CommandCanInsertTorqueTelegram:
+                case OpennessCommandIDs.CommandCanChangeTelegram:
+                case OpennessCommandIDs.CommandCanChangeTelegramSize:
+                case OpennessCommandIDs.CommandChangeTelegramSize:
+                case OpennessCommandIDs.CommandGetSize:
+                case OpennessCommandIDs.CommandChangeActivationState:
+                case OpennessCommandIDs.CommandSetproperty:
+                case OpennessCommandIDs.CommandSetMotorType:
+                case OpennessCommandIDs.CommandGetCurrentMotorConfiguration:
+                case OpennessCommandIDs.CommandProjectMotorConfiguration:
+                case OpennessCommandIDs.CommandSetEncoder:
+                case OpennessCommandIDs.CommandGetCurrentEncoderConfiguration:
+                case OpennessCommandIDs.CommandProjectEncoderConfiguration:
+                case OpennessCommandIDs.CommandChangeDriveObjectType:
+                case OpennessCommandIDs.CommandPerformRAMtoROMCopyAllDriveObject:
+                case OpennessCommandIDs.CommandFactoryReset:
                     resp = true;
                     break;
             }
@@ -197,31 +197,31 @@ namespace Siemens.MC.Drives.Common.Openness
 
             switch (command.CommandID)
             {
-                case "Openness.SetParameter":
-                case "Openness.InsertAdditionalTelegram":
-                case "Openness.InsertSupplementaryTelegram":
-                case "Openness.InsertSafetyTelegram":
-                case "Openness.InsertTorqueTelegram":
-                case "Openness.RemoveTelegram":
-                case "Openness.CanInsertAdditionalTelegram":
-                case "Openness.CanInsertSupplementaryTelegram":
-                case "Openness.CanInsertSafetyTelegram":
-                case "Openness.CanInsertTorqueTelegram":
-                case "Openness.CanChangeTelegram":
-                case "Openness.CanChangeTelegramSize":
-                case "Openness.ChangeTelegramSize":
-                case "Openness.GetSize":
-                case "Openness.ChangeActivationState":
-                case "Common.SetProperty":
-                case "Openness.SetMotorType":
-                case "Openness.GetCurrentMotorConfiguration":
-                case "Openness.ProjectMotorConfiguration":
-                case "Openness.SetEncoder":
-                case "Openness.GetCurrentEncoderConfiguration":
-                case "Openness.ProjectEncoderConfiguration":
-                case "Openness.ChangeDriveObjectType":
-                case "Openness.PerformRAMtoROMCopyAllDriveObject":
-                case "Openness.PerformFactoryReset":
+                case OpennessCommandIDs.CommandSetParameter:
+                case OpennessCommandIDs.CommandInsertAdditionalTelegram:
+                case OpennessCommandIDs.CommandInsertSupplementaryTelegram:
+                case OpennessCommandIDs.CommandInsertSafetyTelegram:
+                case OpennessCommandIDs.CommandInsertTorqueTelegram:
+                case OpennessCommandIDs.CommandRemoveTelegram:
+                case OpennessCommandIDs.CommandCanInsertAdditionalTelegram:
+                case OpennessCommandIDs.CommandCanInsertSupplementaryTelegram:
+                case OpennessCommandIDs.CommandCanInsertSafetyTelegram:
+                case OpennessCommandIDs.CommandCanInsertTorqueTelegram:
+                case OpennessCommandIDs.CommandCanChangeTelegram:
+                case OpennessCommandIDs.CommandCanChangeTelegramSize:
+                case OpennessCommandIDs.CommandChangeTelegramSize:
+                case OpennessCommandIDs.CommandGetSize:
+                case OpennessCommandIDs.CommandChangeActivationState:
+                case OpennessCommandIDs.CommandSetproperty:
+                case OpennessCommandIDs.CommandSetMotorType:
+                case OpennessCommandIDs.CommandGetCurrentMotorConfiguration:
+                case OpennessCommandIDs.CommandProjectMotorConfiguration:
+                case OpennessCommandIDs.CommandSetEncoder:
+                case OpennessCommandIDs.CommandGetCurrentEncoderConfiguration:
+                case OpennessCommandIDs.CommandProjectEncoderConfiguration:
+                case OpennessCommandIDs.CommandChangeDriveObjectType:
+                case OpennessCommandIDs.CommandPerformRAMtoROMCopyAllDriveObject:
+                case OpennessCommandIDs.CommandFactoryReset:
                     update = true;
                     break;
             }
