@@ -1,7 +1,6 @@
 using System;
 using Siemens.Automation.CommonServices;
 using Siemens.Automation.Basics;
-using Siemens.MC.Drives.Common.Openness;
 
 namespace Siemens.MC.Drives.Common.Openness
 {
@@ -17,7 +16,7 @@ namespace Siemens.MC.Drives.Common.Openness
         public override IDlc Clone(IWorkingContext workingContext)
         {
             CommandTarget newCopy = new CommandTarget();
-            ((IDlc)newCopy).Attach(workingContext);
+            newCopy.Attach(workingContext);
             return newCopy;
         }
 
