@@ -90,7 +90,7 @@ namespace Siemens.MC.Drives.Common.Openness
                 throw new NotSupportedException("serviceType is null");
             if (serviceType.IsInstanceOfType((object)this))
                 return (object)this;
-            return serviceType.ToString() == "Siemens.Automation.Openness.ObjectModel.IAttributeProvider" ? this.GetAttributeProviderService(serviceType) : (object)null;
+            return serviceType.ToString() == s_IAttributeProvider ? this.GetAttributeProviderService(serviceType) : (object)null;
         }
 
         #endregion public methods
@@ -164,7 +164,7 @@ namespace Siemens.MC.Drives.Common.Openness
         #region Pricate methods
         private bool PreCheckOfGetRelatedObjects(BrowsableCollection browsableCollection, string relationName)
         {
-            return relationName == "Parent" && this.TryGetParent(browsableCollection);
+            return relationName == s_Parent && this.TryGetParent(browsableCollection);
         }
         #endregion
 
