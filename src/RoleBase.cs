@@ -7,7 +7,6 @@ using Siemens.Automation.CommonServices;
 using Siemens.Automation.CommonServices.CommonObjectIdService;
 using Siemens.Automation.CommonServices.CommonObjectIdService.Provider;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -76,21 +75,21 @@ namespace Siemens.MC.Drives.Common.Openness
           string[] preloadAttributes,
           BrowsableCollectionBehavior collectionBehavior)
         {
-            BrowsableCollection browsableCollection = new BrowsableCollection((ICollection)new List<IBrowsable>(), sorter, filter, collectionBehavior);
-            if (relationNames == null || relationNames.Count<string>() != 1)
+            BrowsableCollection browsableCollection = new BrowsableCollection(new List<IBrowsable>(), sorter, filter, collectionBehavior);
+            if (relationNames == null || relationNames.Count() != 1)
                 throw new ArgumentException("relationNames invalid!");
             if (this.PreCheckOfGetRelatedObjects(browsableCollection, relationNames[0]))
-                return (IBrowsableCollection)browsableCollection;
-            return this.GetRelatedObjectsInternal(browsableCollection, relationNames[0]) ? (IBrowsableCollection)browsableCollection : (IBrowsableCollection)null;
+                return browsableCollection;
+            return this.GetRelatedObjectsInternal(browsableCollection, relationNames[0]) ? browsableCollection : null;
         }
 
         public virtual object GetService(Type serviceType)
         {
-            if (serviceType == (Type)null)
+            if (serviceType == null)
                 throw new NotSupportedException("serviceType is null");
-            if (serviceType.IsInstanceOfType((object)this))
-                return (object)this;
-            return serviceType.ToString() == s_IAttributeProvider ? this.GetAttributeProviderService(serviceType) : (object)null;
+            if (serviceType.IsInstanceOfType(this))
+                return this;
+            return serviceType.ToString() == s_IAttributeProvider ? this.GetAttributeProviderService(serviceType) : null;
         }
 
         #endregion public methods
@@ -195,7 +194,7 @@ namespace Siemens.MC.Drives.Common.Openness
         {
             if (coreObject == null) { throw new System.ArgumentNullException("coreObject"); }
             if (workingContext == null) { throw new System.ArgumentNullException("workingContext"); }
-            IDlc dlc = workingContext.DlcManager.Load("Siemens.Simatic.HwConfiguration.Basics.Services.Openness.HwcnOpennessBrowsableSupport", false, (IList)new List<ICoreObject>() { coreObject });
+            IDlc dlc = workingContext.DlcManager.Load("Siemens.Simatic.HwConfiguration.Basics.Services.Openness.HwcnOpennessBrowsableSupport", false, new List<ICoreObject>() { coreObject });
             return dlc as IHwcnOpennessBrowsableSupport;
         }
 
