@@ -160,7 +160,7 @@ namespace Siemens.MC.Drives.Common.Openness
         }
         #endregion IWorkingContextProvider
 
-        #region Pricate methods
+        #region Private methods
         private bool PreCheckOfGetRelatedObjects(BrowsableCollection browsableCollection, string relationName)
         {
             return relationName == s_Parent && this.TryGetParent(browsableCollection);
@@ -174,10 +174,10 @@ namespace Siemens.MC.Drives.Common.Openness
             if (command == null) { throw new System.NotSupportedException("command is null"); }
             Dictionary<string, Object> dictionary = new Dictionary<string, Object>();
 
-            var Parameters = command.Arguments["Parameters"] as ICollection<KeyValuePair<string, object>>;
-            if (Parameters != null)
+            var parameters = command.Arguments["Parameters"] as ICollection<KeyValuePair<string, object>>;
+            if (parameters != null)
             {
-                foreach (var entry in Parameters)
+                foreach (var entry in parameters)
                 {
                     dictionary.Add(entry.Key, entry.Value);
                 }
