@@ -64,14 +64,14 @@ namespace Siemens.MC.Drives.Common.Openness.Delegates.DriveFunctionInterfaceDele
             }
             if (relationName == "HardwareProjection")
             {
-                var driveObjectFunctions = (Role as IRoleDriveFunctionInterface)?.HardwareProjection as RoleBase;
+                var hardwareProjection = (Role as IRoleDriveFunctionInterface)?.HardwareProjection as RoleBase;
 
-                if (driveObjectFunctions == null)
+                if (hardwareProjection == null)
                 {
                     return true;
                 }
 
-                browsableCollection.Add(new HardwareProjectionDelegates.RoleHardwareProjectionDelegate(driveObjectFunctions, this));
+                browsableCollection.Add(new HardwareProjectionDelegates.RoleHardwareProjectionDelegate(hardwareProjection, this));
 
                 return true;
             }

@@ -51,27 +51,27 @@ namespace Siemens.MC.Drives.Common.Openness.Delegates.DriveFunctionInterfaceDele
             }
             if (relationName == "HardwareProjection")
             {
-                var driveObjectFunctions = (Role as IRoleOnlineDriveFunctionInterface)?.HardwareProjection as RoleBase;
+                var hardwareProjection = (Role as IRoleOnlineDriveFunctionInterface)?.HardwareProjection as RoleBase;
 
-                if (driveObjectFunctions == null)
+                if (hardwareProjection == null)
                 {
                     return true;
                 }
 
-                browsableCollection.Add(new HardwareProjectionDelegates.RoleHardwareProjectionDelegate(driveObjectFunctions, this));
+                browsableCollection.Add(new HardwareProjectionDelegates.RoleHardwareProjectionDelegate(hardwareProjection, this));
 
                 return true;
             }
             if (relationName == "DriveDomainFunctions")
             {
-                var driveObjectFunctions = (Role as IRoleOnlineDriveFunctionInterface)?.DriveDomainFunctions as RoleBase;
+                var driveDomainFunctions = (Role as IRoleOnlineDriveFunctionInterface)?.DriveDomainFunctions as RoleBase;
 
-                if (driveObjectFunctions == null)
+                if (driveDomainFunctions == null)
                 {
                     return true;
                 }
 
-                browsableCollection.Add(new DriveDomainFunctionsDelegates.RoleDriveDomainFunctionsDelegate(driveObjectFunctions, this));
+                browsableCollection.Add(new DriveDomainFunctionsDelegates.RoleDriveDomainFunctionsDelegate(driveDomainFunctions, this));
 
                 return true;
             }

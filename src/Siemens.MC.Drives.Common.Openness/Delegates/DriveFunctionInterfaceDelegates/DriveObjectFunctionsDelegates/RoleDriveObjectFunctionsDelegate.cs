@@ -53,14 +53,14 @@ namespace Siemens.MC.Drives.Common.Openness.Delegates.DriveFunctionInterfaceDele
 
             if (relationName == "DriveObjectTypeHandler")
             {
-                RoleBase driveObjectTypeHandle = ((Role as IRoleDriveObjectFunctions)?.DriveObjectTypeHandler) as RoleBase;
+                RoleBase driveObjectTypeHandler = ((Role as IRoleDriveObjectFunctions)?.DriveObjectTypeHandler) as RoleBase;
 
-                if (driveObjectTypeHandle == null)
+                if (driveObjectTypeHandler == null)
                 {
                     return true;
                 }
 
-                browsableCollection.Add(new RoleDriveObjectTypeHandlerDelegate(driveObjectTypeHandle, this));
+                browsableCollection.Add(new RoleDriveObjectTypeHandlerDelegate(driveObjectTypeHandler, this));
 
                 return true;
             }
