@@ -15,7 +15,7 @@ namespace Siemens.MC.Drives.Common.Openness.DynamicAttribute
 
         public IAttribute GetAttribute(string name, IAttributeProviderSupport support)
         {
-            if (m_AttributeNames.Any(attributeName => attributeName == name) == true)
+            if (m_AttributeNames.Any(attributeName => attributeName == name))
             {
                 return CreateTelegramDynamicAttribute(name);
             }
