@@ -16,11 +16,11 @@ namespace Siemens.MC.Drives.Common.Openness.DynamicAttribute
     {
         private readonly string m_AttributeName;
 
-        public TelegramDynamicAttribute(string name, PublicationLevel readPublicationProvider, PublicationLevel writePublicationProvider, IEnumerable<Type> simpleTypes)
+        public TelegramDynamicAttribute(string name, PublicationLevel readPublicationLevel, PublicationLevel writePublicationLevel, IEnumerable<Type> simpleTypes)
         {
             m_AttributeName = name;
-            this.ReadPublicationProvider = new TelegramPublicationProvider(readPublicationProvider, new List<string>() { "PublicAPI" });
-            this.WritePublicationProvider = new TelegramPublicationProvider(writePublicationProvider, new List<string>() { "PublicAPI" });
+            this.ReadPublicationProvider = new TelegramPublicationProvider(readPublicationLevel, new List<string>() { "PublicAPI" });
+            this.WritePublicationProvider = new TelegramPublicationProvider(writePublicationLevel, new List<string>() { "PublicAPI" });
             this.SimpleTypes = simpleTypes;
         }
 
