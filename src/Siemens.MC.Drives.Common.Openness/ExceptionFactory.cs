@@ -11,7 +11,7 @@ namespace Siemens.MC.Drives.Common.Openness
         private const string s_HeaderParamMessage = "Write failure! {0} on {1} as header parameter cannot be written";
         private const string s_DinamicLockingMessage = "Write failure! {0} on {1} as dinamic locked parameter cannot be written";
         private const string s_OutOfRangeMessage = "Write failure! The given value of {0} on {1} is not in the permissible range of {2}..{3}";
-        private const string s_ConverisonNotSupportedMessage = "Write failure! The conversion is not supported for the given value of {0} on {1}";
+        private const string s_ConversionNotSupportedMessage = "Write failure! The conversion is not supported for the given value of {0} on {1}";
         private const string s_NotValidMessage = "Write failure! The given value of {0} on {1} contains at least one illegal character";
         private const string s_NotConnectableToBico = "The given parameter {0}, is not a valid BiCo source";
         private const string s_BicoNotOnTheSameDevice = "The BiCo value is invalid! The BiCo parameter to be connected should be under the same device!";
@@ -150,7 +150,7 @@ namespace Siemens.MC.Drives.Common.Openness
 
         public static RecoverableException CreateParameterValueConversionNotSupportedException(string parameterName, string driveObjectIdentifier)
         {
-            var message = string.Format(s_ConverisonNotSupportedMessage, parameterName, driveObjectIdentifier);
+            var message = string.Format(s_ConversionNotSupportedMessage, parameterName, driveObjectIdentifier);
             return new ConfigOpennessUserException(s_ServiceId, s_MessageId, MultilingualTextFactory.CreateStringBased(message));
         }
 
